@@ -27,7 +27,7 @@ namespace InstallerCustomAction
 
         public static int RunProcess(string InstallApp, string InstallArgs)
         {
-            Process proc = new Process();
+            using Process proc = new Process();
 
             proc.StartInfo.FileName = InstallApp;
             proc.StartInfo.Arguments = InstallArgs;
